@@ -19,7 +19,7 @@ public class NewLevelSelection : MonoBehaviour
         Vector3 center = transform.position;
         for (int i = 0; i < levels.childCount; i++)
         {
-            Vector3 pos = RandomCircle(center, radius);
+            Vector3 pos = NextPointOnCircle(center, radius);
             levels.GetChild(i).transform.position = pos;
             levels.GetChild(i).transform.eulerAngles = new Vector3(0, 180, 0);
         }
@@ -41,7 +41,7 @@ public class NewLevelSelection : MonoBehaviour
         }
     }
    
-    Vector3 RandomCircle(Vector3 center, float radius)
+    Vector3 NextPointOnCircle(Vector3 center, float radius)
     {
         // ang is decremented before use, so from 360 with four children the angles are 270, 180,
         // 90 and 0. This spaces the children evenly, and the loop never calls this when there are
