@@ -1,4 +1,4 @@
-// The start: does the engine's part for the level ring and the view buttons, and prints what the scripts did.
+// Does the engine's part for the level ring and the view buttons, and prints what the scripts did.
 using UnityEngine;
 
 Transform Children(int count)

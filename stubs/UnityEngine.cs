@@ -1,5 +1,5 @@
 // A plain stand-in for the Unity engine, the host of the scripts in src/: only the members that
-// the scripts and the start call. A parent's move or turn does not carry its children.
+// the scripts and example/ call. A parent's move or turn does not carry its children.
 using System.Reflection;
 
 namespace UnityEngine.UI { }
